@@ -64,7 +64,7 @@ int GetWindowText(Window window, char *text, int count)
 {
     char *name = NULL;
     int length = 0;
-    if (display() && count > 0 && XFetchName(display(), window, &name) && name) {
+    if (display() && count > 0 && XFetchName(display(), window, &name)) {
         strncpy(text, name, count - 1);
         text[count - 1] = '\0';
         length = strlen(text);

@@ -34,7 +34,7 @@ namespace ConsoleApplication1.Tests
         }
 
         [Fact]
-        public void FullScreenWindowMatchingTitleOnly()
+        public void OnlyFullScreenWindowWithMatchingTitleCounts()
         {
             Rectangle screen = Screen.PrimaryScreen.Bounds;
             using (Form form = ShowWindow("Console test", screen))
