@@ -94,8 +94,8 @@ namespace ScreenDetection
                         GetWindowRect(activeWindowHandle, out appBounds);
                         //get the screen onto which the window is sitting
                         Rectangle screenBounds = Screen.FromHandle(activeWindowHandle).Bounds;
-                        //check whether the coordinates of the window match the screen
-                        if ((appBounds.Bottom + appBounds.Top) == screenBounds.Height && (appBounds.Right + appBounds.Left) == screenBounds.Width)
+                        //check whether the size of the window matches the screen
+                        if ((appBounds.Bottom - appBounds.Top) == screenBounds.Height && (appBounds.Right - appBounds.Left) == screenBounds.Width)
                         {
                             result = true;
                         }
