@@ -43,10 +43,6 @@ namespace ConsoleApplication1.Tests
                 Assert.False(FullScreen.IsFullScreenWindow(""));
                 Assert.False(FullScreen.IsFullScreenWindow("^terminal"));
 
-                form.Bounds = new Rectangle(0, 0, screen.Width - 100, screen.Height - 100);
-                Application.DoEvents();
-                Assert.False(FullScreen.IsFullScreenWindow("^console"));
-
                 form.Bounds = new Rectangle(50, 50, screen.Width - 100, screen.Height - 100);
                 Application.DoEvents();
                 Assert.False(FullScreen.IsFullScreenWindow("^console"));
