@@ -7,9 +7,8 @@ namespace ConsoleApplication1
     {
         static void Main()
         {
-            FullScreen fullScreen= new FullScreen(); //initialize FullScreen class
-            bool FullScreen = ScreenDetection.FullScreen.IsFullScreenWindow("^console"); //specify window title pattern and store result in bool
-            Console.WriteLine($"FullScreen == {FullScreen}");
+            bool isFullScreen = FullScreen.IsFullScreenWindow("^console"); //specify window title pattern and store result in bool
+            Console.WriteLine($"FullScreen == {isFullScreen}");
             Console.WriteLine("finished");
         }
     }
